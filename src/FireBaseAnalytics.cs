@@ -138,8 +138,7 @@ public class FireBaseAnalytics : AnalyticsClient
         {
             // Every value is sent as a string, so numbers arrive as text; null values become empty
             // strings rather than skipping the key.
-            Parameter _param = new Parameter(entry.Key, entry.Value == null ? string.Empty : entry.Value.ToString());
-            _params[i] = _param;
+            _params[i] = new Parameter(entry.Key, entry.Value == null ? string.Empty : entry.Value.ToString());
             ++i;
         }
         FirebaseAnalytics.LogEvent(EventName, _params);
